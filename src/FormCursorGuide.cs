@@ -71,9 +71,11 @@ namespace CursorGuide
             chkUpdateCheck.Checked = Program.cfg.bUpdateCheck;
 
             this.cbOptKeys.SelectedIndex = this.cbOptKeys.ParseSelectKeyIndex(Program.cfg.OptKeys);
+            // Each radio's handler rewrites all three modes, so the saved modes are read first.
+            bool bEveryMouseEvents = Program.cfg.bEveryMouseEvents, bMouseClickEvents = Program.cfg.bMouseClickEvents;
             this.rdoOptKey.Checked = Program.cfg.bOptionKey;
-            rdoMouseEvent.Checked = Program.cfg.bEveryMouseEvents;
-            rdoClickEvent.Checked = Program.cfg.bMouseClickEvents;
+            rdoMouseEvent.Checked = bEveryMouseEvents;
+            rdoClickEvent.Checked = bMouseClickEvents;
 
             // With no saved hotkey, the grey placeholder text stays.
             if (Program.cfg.HotKeys.Length > 0)
@@ -84,6 +86,7 @@ namespace CursorGuide
 
             // Setting a value outside the trackbar's 10..100 range throws.
             tbkTransparency.Value = Program.cfg.nTransparency;
+            tbkTransparency_Scroll(this, EventArgs.Empty);
 
             this.cbOptKeys.Enabled = this.rdoOptKey.Checked;
 
@@ -254,6 +257,10 @@ namespace CursorGuide
         //form closing event handler
         private void FormCursorGuide_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // "Exit" has saved already and must not be cancelled.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
+
             LinkEvents(true);
 
             // Closing only hides to the tray. Settings are saved and the hook relinked first.

@@ -64,7 +64,9 @@ namespace CursorGuide
 
         private void FormCursorInfo_Paint(object sender, PaintEventArgs e)
         {
-            DrawInfo();
+            // Paint only while showing: at zero size Mono paints with a bogus huge size.
+            if (timer1.Enabled)
+                DrawInfo();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
