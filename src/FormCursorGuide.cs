@@ -266,8 +266,8 @@ namespace CursorGuide
             // Closing only hides to the tray. Settings are saved and the hook relinked first.
             e.Cancel = true;
             this.WindowState = FormWindowState.Minimized;
-            this.Hide();
             this.ShowInTaskbar = false;
+            this.Hide();
         }
 
         //menu - exit

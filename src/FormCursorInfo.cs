@@ -356,8 +356,13 @@ namespace CursorGuide
 
             using(Graphics g = Graphics.FromImage(bm))
             {
+                // Mono's CopyFromScreen throws for a region that leaves the screen, so near an edge
+                // only the part on the screen is copied.
+                Rectangle src = new Rectangle(pos.X - bm.Width/2, pos.Y - bm.Height/2, bm.Width, bm.Height);
+                Rectangle onScreen = Rectangle.Intersect(src, SystemInformation.VirtualScreen);
 
-                g.CopyFromScreen(pos.X - bm.Width/2, pos.Y - bm.Height/2, 0, 0, new Size(bm.Width, bm.Height), CopyPixelOperation.SourceCopy);
+                if(!onScreen.IsEmpty)
+                    g.CopyFromScreen(onScreen.X, onScreen.Y, onScreen.X - src.X, onScreen.Y - src.Y, onScreen.Size, CopyPixelOperation.SourceCopy);
             }
 
             return bm;
