@@ -361,8 +361,7 @@ namespace CursorGuide
                 Rectangle src = new Rectangle(pos.X - bm.Width/2, pos.Y - bm.Height/2, bm.Width, bm.Height);
                 Rectangle onScreen = Rectangle.Intersect(src, SystemInformation.VirtualScreen);
 
-                if(!onScreen.IsEmpty)
-                    g.CopyFromScreen(onScreen.X, onScreen.Y, onScreen.X - src.X, onScreen.Y - src.Y, onScreen.Size, CopyPixelOperation.SourceCopy);
+                g.CopyFromScreen(onScreen.X, onScreen.Y, onScreen.X - src.X, onScreen.Y - src.Y, onScreen.Size, CopyPixelOperation.SourceCopy);
             }
 
             return bm;
