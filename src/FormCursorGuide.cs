@@ -263,7 +263,11 @@ namespace CursorGuide
 
             LinkEvents(true);
 
-            // Closing only hides to the tray. Settings are saved and the hook relinked first.
+            // A shutdown ends the program once the settings are saved.
+            if (e.CloseReason == CloseReason.WindowsShutDown)
+                return;
+
+            // Any other close only hides to the tray. Settings are saved and the hook relinked first.
             e.Cancel = true;
             this.WindowState = FormWindowState.Minimized;
             this.ShowInTaskbar = false;

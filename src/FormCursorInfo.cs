@@ -49,7 +49,8 @@ namespace CursorGuide
                 // The width of 25 "+" characters is taken as the room needed for the text column.
                 sf.Width = sf.Width * 25;
 
-                _orgBounds = new Rectangle(5,5, (int)sf.Width+ _bmMouse.Width + 10, _bmMouse.Height);
+                // The 80 px magnified view and its 5 px gap sit between the mouse image and the text.
+                _orgBounds = new Rectangle(5,5, (int)sf.Width+ _bmMouse.Width + 85 + 10, _bmMouse.Height);
                 // Inflating the 5,5 rectangle by 5 moves it to 0,0 and leaves a 5 px margin on
                 // every side.
                 _orgBounds.Inflate(5,5);
@@ -87,7 +88,7 @@ namespace CursorGuide
             }
 
             _curAlpha -= _curAlphaStep;
-            // The step doubles each tick and is held at 0.2 once reached. A first fade from 1.0
+            // The step doubles each tick and is held at 0.2 once reached. Each fade from 1.0
             // drops through 0.995, 0.985, 0.965, 0.925, 0.845, 0.685, 0.485, 0.285 and 0.085, then
             // goes below zero on the tenth tick, about half a second at the 50 ms interval.
             _curAlphaStep += _curAlphaStep;
@@ -180,6 +181,7 @@ namespace CursorGuide
             if(bShow == true)
             {
                 this._curAlpha = this._alphaValue;
+                this._curAlphaStep = 0.005f;
                 timer1.Enabled = true;
                 Show();
             }
@@ -235,15 +237,16 @@ namespace CursorGuide
 
                 GraphicsPath gpRoundedRect = GetRoundedRectPath( new SizeF(bm.Width, bm.Height), new PointF(0,0) );
 
-                g.FillPath( new LinearGradientBrush(
+                LinearGradientBrush brushBack = new LinearGradientBrush(
                                                                     new Rectangle(0,0,this.Bounds.Width, this.Bounds.Height),
                                                                     Color.FromArgb(30,30,30),
                                                                     Color.FromArgb(70,70,70),
                                                                     90
-                                                            ),
-                                                            gpRoundedRect);
+                                                            );
+                g.FillPath( brushBack, gpRoundedRect);
 
-                g.DrawPath( new Pen(Color.FromArgb(10,10,10),1),
+                Pen penBorder = new Pen(Color.FromArgb(10,10,10),1);
+                g.DrawPath( penBorder,
                                             gpRoundedRect);
 
 
@@ -276,7 +279,8 @@ namespace CursorGuide
 
                 // The 40 px capture is drawn at double size, so the cross at 39,39 of it marks the
                 // pointer pixel in the middle of the 80 px view.
-                DrawCross(g, new Pen(Color.FromArgb(64,Color.Green), 0.8f),
+                Pen penCross = new Pen(Color.FromArgb(64,Color.Green), 0.8f);
+                DrawCross(g, penCross,
                                         new PointF( ptf.X + bmZoom.Width - 1, 5 + bmZoom.Height - 1),
                                         new SizeF(10,10) );
 
@@ -297,11 +301,17 @@ namespace CursorGuide
                 g.DrawString( sf[2], this.Font, brush,
                     new PointF(ptf.X, 5 + (5 + sfLine.Height)*2));
 
-                g.FillRectangle( new SolidBrush(color), new RectangleF( ptf.X, 5 + (5 + sfLine.Height)*3, sfLine.Height, sfLine.Height));
+                SolidBrush brushColor = new SolidBrush(color);
+                g.FillRectangle( brushColor, new RectangleF( ptf.X, 5 + (5 + sfLine.Height)*3, sfLine.Height, sfLine.Height));
                 g.DrawString( sf[3], this.Font,brush,
                     new PointF(ptf.X + sfLine.Height + 5, 5 + (5 + sfLine.Height)*3));
 
                 brush.Dispose();
+                brushColor.Dispose();
+                penCross.Dispose();
+                penBorder.Dispose();
+                brushBack.Dispose();
+                gpRoundedRect.Dispose();
 
 
                 //描画はすかさず行う＾＾
@@ -310,6 +320,7 @@ namespace CursorGuide
                 gScreen.Dispose();
                 g.Dispose();
                 bm.Dispose();
+                bmZoom.Dispose();
 
                 Opacity = _curAlpha;
             }
@@ -346,7 +357,10 @@ namespace CursorGuide
                 g.CopyFromScreen(pos.X, pos.Y,0,0,new Size(1,1), CopyPixelOperation.SourceCopy);
             }
 
-            return bm.GetPixel(0,0);
+            Color color = bm.GetPixel(0,0);
+            bm.Dispose();
+
+            return color;
         }
 
         Bitmap GetZoomImage(Point pos)
@@ -383,8 +397,12 @@ namespace CursorGuide
             // green edge keeps the cross visible on any background.
             gp.Widen( pen );
 
-            g.FillPath( new SolidBrush( Color.White ), gp);
+            SolidBrush brush = new SolidBrush( Color.White );
+            g.FillPath( brush, gp);
             g.DrawPath( pen, gp );
+
+            brush.Dispose();
+            gp.Dispose();
         }
     }
 }
