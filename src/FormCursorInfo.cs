@@ -330,7 +330,7 @@ namespace CursorGuide
         {
             // The arc box is a third of the height, so the corner radius is a sixth. For example,
             // a height of 60 gives 20 px arcs and 10 px corners.
-            float radius = (float)sz.Height / 3;
+            float radius = sz.Height / 3;
 
             GraphicsPath gp = new GraphicsPath();
 
