@@ -202,7 +202,7 @@ namespace CursorGuide
 
                 g.SmoothingMode = SmoothingMode.AntiAlias;
 
-                string[] sf = new string[4];
+                string[] lines = new string[4];
 
                 // All lines are built from this one copy, so the text, buttons and colour describe
                 // the same state.
@@ -214,26 +214,26 @@ namespace CursorGuide
 
                 if(currState.DragBounds.IsEmpty == true)
                 {
-                    sf[0] = string.Format("X:{0}, Y:{1},{2}", currState.Position.X, currState.Position.Y, currState.OptionKey);
-                    sf[1] = "";
-                    sf[2] = "";
-                    sf[3] = string.Format("R:{0:000},G:{1:000},B:{2:000}", color.R, color.G, color.B);
+                    lines[0] = string.Format("X:{0}, Y:{1},{2}", currState.Position.X, currState.Position.Y, currState.OptionKey);
+                    lines[1] = "";
+                    lines[2] = "";
+                    lines[3] = string.Format("R:{0:000},G:{1:000},B:{2:000}", color.R, color.G, color.B);
                 }
                 else
                 {
-                    sf[0] = string.Format("X:{0}, Y:{1}", currState.Position.X, currState.Position.Y);
-                    sf[1] = string.Format("Left:{0}, Top:{1}", currState.DragBounds.X, currState.DragBounds.Y);
-                    sf[2] = string.Format("Width:{0}, Height:{1}", currState.DragBounds.Width, currState.DragBounds.Height);
-                    sf[3] = string.Format("R:{0:000},G:{1:000},B:{2:000}", color.R, color.G, color.B);
+                    lines[0] = string.Format("X:{0}, Y:{1}", currState.Position.X, currState.Position.Y);
+                    lines[1] = string.Format("Left:{0}, Top:{1}", currState.DragBounds.X, currState.DragBounds.Y);
+                    lines[2] = string.Format("Width:{0}, Height:{1}", currState.DragBounds.Width, currState.DragBounds.Height);
+                    lines[3] = string.Format("R:{0:000},G:{1:000},B:{2:000}", color.R, color.G, color.B);
                 }
 
                 if(currState.Delta != 0)
                 {
-                    sf[0] += string.Format(" Delta:{0}", currState.Delta);
+                    lines[0] += string.Format(" Delta:{0}", currState.Delta);
                 }
 
 
-                SizeF sfLine = gScreen.MeasureString(sf[0], this.Font);
+                SizeF sfLine = gScreen.MeasureString(lines[0], this.Font);
 
                 GraphicsPath gpRoundedRect = GetRoundedRectPath( new SizeF(bm.Width, bm.Height), new PointF(0,0) );
 
@@ -290,20 +290,20 @@ namespace CursorGuide
 
                 SolidBrush brush = new SolidBrush(Color.White);
 
-                g.DrawString( sf[0], this.Font, brush, 
+                g.DrawString( lines[0], this.Font, brush, 
                     new PointF(ptf.X, 5));
 
                 // Each line sits 5 px below the previous one, measured with the height of the
                 // first line.
-                g.DrawString( sf[1], this.Font, brush,
+                g.DrawString( lines[1], this.Font, brush,
                     new PointF(ptf.X, 5 + (5 + sfLine.Height)*1));
 
-                g.DrawString( sf[2], this.Font, brush,
+                g.DrawString( lines[2], this.Font, brush,
                     new PointF(ptf.X, 5 + (5 + sfLine.Height)*2));
 
                 SolidBrush brushColor = new SolidBrush(color);
                 g.FillRectangle( brushColor, new RectangleF( ptf.X, 5 + (5 + sfLine.Height)*3, sfLine.Height, sfLine.Height));
-                g.DrawString( sf[3], this.Font,brush,
+                g.DrawString( lines[3], this.Font,brush,
                     new PointF(ptf.X + sfLine.Height + 5, 5 + (5 + sfLine.Height)*3));
 
                 brush.Dispose();
